@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using HomingBeacon.Service;
 using HomingBeacon.Util;
-using HomingBeacon.Util.Exceptions;
+using static HomingBeacon.Util.Exceptions;
 
 namespace HomingBeacon.GUI.Forms
 {
@@ -17,7 +17,7 @@ namespace HomingBeacon.GUI.Forms
     {
         private MainForm mainForm;
 
-        private TraceManager tm = new TraceManager(TraceNames.None);
+        private TraceManager tm = new TraceManager(TraceNames.GUI);
 
         private bool dragging;
         private Point dragCursorPoint;
@@ -190,7 +190,7 @@ namespace HomingBeacon.GUI.Forms
             // Save and configure the settings.
             try
             {
-                if (mainForm.BackgroundService.Status == HBServiceStatus.RUNNING)
+                if (mainForm.BackgroundService.Status == HBServiceStatus.Running)
                 {
                     mainForm.BackgroundService.ExecuteCommand(ServiceCommandCodes.PAUSE);
                 }
@@ -225,7 +225,7 @@ namespace HomingBeacon.GUI.Forms
 
                 // Checks the current status rather than whether this method paused it, so a
                 // service that was already paused is resumed here as well.
-                if (mainForm.BackgroundService.Status == HBServiceStatus.PAUSED)
+                if (mainForm.BackgroundService.Status == HBServiceStatus.Paused)
                 {
                     mainForm.BackgroundService.ExecuteCommand(ServiceCommandCodes.RESUME);
                 }

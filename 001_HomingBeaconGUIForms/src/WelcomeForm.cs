@@ -321,12 +321,12 @@ namespace HomingBeacon.GUI.Forms
                 string message = string.Empty;
                 DNSUpdateResponses response = ServiceUtil.PerformDNSUpdate(ref message);
 
-                if (response == DNSUpdateResponses.Invalid_Username)
+                if (response == DNSUpdateResponses.INVALID_USERNAME)
                 {
                     message = "The username you have entered is invalid.  Please re-enter your username.";
                     throw new HomingBeacon.Util.Exceptions.ConfigurationException(message);
                 }
-                else if (response == DNSUpdateResponses.Invalid_Password)
+                else if (response == DNSUpdateResponses.INVALID_PASSWORD)
                 {
                     message = "The password you have entered is invalid.  Please re-enter your password.";
                     throw new HomingBeacon.Util.Exceptions.ConfigurationException(message);

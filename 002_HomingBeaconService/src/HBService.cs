@@ -333,7 +333,7 @@ namespace HomingBeacon.Service
                 DNSUpdateResponses response = ServiceUtil.PerformDNSUpdate(ref output);
 
                 // update was successful; change the last IP address
-                if (response == DNSUpdateResponses.SUCCESS)
+                if (response == DNSUpdateResponses.OK)
                 {
                     // get the IP address that we successfully just updated
                     string newIP = ServiceUtil.PerformDNSLookup();

@@ -1,7 +1,7 @@
 using System;
 using System.ServiceProcess;
 using HomingBeacon.Util;
-using HomingBeacon.Util.Exceptions;
+using static HomingBeacon.Util.Exceptions;
 
 namespace HomingBeacon.Service
 {

@@ -7,7 +7,7 @@ using System.Security;
 using System.Collections.Generic;
 
 using HomingBeacon.Util;
-using HomingBeacon.Util.Exceptions;
+using static HomingBeacon.Util.Exceptions;
 
 namespace HomingBeacon.Service
 {
@@ -31,7 +31,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     isSet = false;
-                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.SettingsSaved), out isSet);
+                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.Configured), out isSet);
                     return isSet;
                 }
                 catch (Exception ex)
@@ -47,7 +47,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.SettingsSaved, value);
+                    AppConfig.SetKeyValue(KeyNames.Configured, value);
                 }
                 catch (Exception ex)
                 {
@@ -67,7 +67,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     updateFrequency = 5;
-                    string configFrequency = AppConfig.GetKeyValue(KeyNames.UpdateFrequency);
+                    string configFrequency = AppConfig.GetKeyValue(KeyNames.Frequency);
                     int.TryParse(configFrequency, out updateFrequency);
                     // Only values offered in AvailableUpdateFrequencies are accepted. For example,
                     // "15" gives 15, "10" gives 5, and "abc" gives 5, because a failed TryParse
@@ -88,7 +88,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.UpdateFrequency, value);
+                    AppConfig.SetKeyValue(KeyNames.Frequency, value);
                 }
                 catch (Exception ex)
                 {
@@ -139,7 +139,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     isUpdate = true;
-                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.IsHostnameUpdate), out isUpdate);
+                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.IsHostname), out isUpdate);
                     return isUpdate;
                 }
                 catch (Exception ex)
@@ -153,7 +153,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.IsHostnameUpdate, value);
+                    AppConfig.SetKeyValue(KeyNames.IsHostname, value);
                 }
                 catch (Exception ex)
                 {
@@ -243,7 +243,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     newErrorCount = 0;
-                    string errorCount = AppConfig.GetKeyValue(KeyNames.NewErrorCount);
+                    string errorCount = AppConfig.GetKeyValue(KeyNames.NewErrors);
                     // A missing or non-numeric value reads as 0 because a failed TryParse sets the
                     // value to 0.
                     int.TryParse(errorCount, out newErrorCount);
@@ -260,7 +260,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.NewErrorCount, value);
+                    AppConfig.SetKeyValue(KeyNames.NewErrors, value);
                 }
                 catch (Exception ex)
                 {
@@ -279,7 +279,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     newWarningCount = 0;
-                    string warningCount = AppConfig.GetKeyValue(KeyNames.NewWarningCount);
+                    string warningCount = AppConfig.GetKeyValue(KeyNames.NewWarnings);
                     int.TryParse(warningCount, out newWarningCount);
                     return newWarningCount;
                 }
@@ -294,7 +294,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.NewWarningCount, value);
+                    AppConfig.SetKeyValue(KeyNames.NewWarnings, value);
                 }
                 catch (Exception ex)
                 {
@@ -380,7 +380,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     currentSet = 1;
-                    string configSet = AppConfig.GetKeyValue(KeyNames.CredentialSet);
+                    string configSet = AppConfig.GetKeyValue(KeyNames.SetNumber);
                     int.TryParse(configSet, out currentSet);
                     // Any stored value other than 2 is treated as set 1. For example, "3", "0" and
                     // an unparseable value all give 1.
@@ -399,9 +399,9 @@ namespace HomingBeacon.Service
                 {
                     // Only 1 or 2 is ever written; any other input is stored as 1.
                     if (value == 2)
-                        AppConfig.SetKeyValue(KeyNames.CredentialSet, 2);
+                        AppConfig.SetKeyValue(KeyNames.SetNumber, 2);
                     else
-                        AppConfig.SetKeyValue(KeyNames.CredentialSet, 1);
+                        AppConfig.SetKeyValue(KeyNames.SetNumber, 1);
                 }
                 catch (Exception ex)
                 {
@@ -425,7 +425,7 @@ namespace HomingBeacon.Service
                 try
                 {
                     showClosingTip = true;
-                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.ShowClosingTip), out showClosingTip);
+                    bool.TryParse(AppConfig.GetKeyValue(KeyNames.ShowTip), out showClosingTip);
                     return showClosingTip;
                 }
                 catch (Exception ex)
@@ -441,7 +441,7 @@ namespace HomingBeacon.Service
             {
                 try
                 {
-                    AppConfig.SetKeyValue(KeyNames.ShowClosingTip, value);
+                    AppConfig.SetKeyValue(KeyNames.ShowTip, value);
                 }
                 catch (Exception ex)
                 {

@@ -13,7 +13,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
 using HomingBeacon.Util;
-using HomingBeacon.Util.Exceptions;
+using static HomingBeacon.Util.Exceptions;
 
 #endregion
 
@@ -69,12 +69,12 @@ namespace HomingBeacon.Service
 
         /// <summary>
         /// logMessage always gets a readable "Successfully updated ..." or "DNS update failure:
-        /// ..." line. The returned enum starts as ErrorOccurred and changes only when a result is
+        /// ..." line. The returned enum starts as GEN_ERROR and changes only when a result is
         /// known.
         /// </summary>
         public static DNSUpdateResponses PerformDNSUpdate(ref string logMessage)
         {
-            DNSUpdateResponses updateResponse = DNSUpdateResponses.ErrorOccurred;
+            DNSUpdateResponses updateResponse = DNSUpdateResponses.GEN_ERROR;
 
             //  username:password -> byte[] -> base-64 encoded string
             string encodedCredentials = GetEncodedCredentials();
@@ -94,7 +94,7 @@ namespace HomingBeacon.Service
                 // for a RecordsSelected count of 0. Reaching the next line means the update was
                 // accepted.
                 PerformHTTPRequest(requestURL, httpHeaders);
-                updateResponse = DNSUpdateResponses.UpdateSuccessful;
+                updateResponse = DNSUpdateResponses.OK;
                 string hostnameOrSet = ServiceSettings.IsHostnameUpdate ? string.Format("hostname {0}", ServiceSettings.Hostname) : string.Format("set #{0}", ServiceSettings.SetNumber);
                 logMessage = string.Format("Successfully updated {0}.", hostnameOrSet);
             }
@@ -106,7 +106,7 @@ namespace HomingBeacon.Service
             }
             catch (Exception)
             {
-                updateResponse = DNSUpdateResponses.ErrorOccurred;
+                updateResponse = DNSUpdateResponses.GEN_ERROR;
                 logMessage = "A system error at ChangeIP.com occurred";
                 logMessage = string.Format("DNS update failure: {0}.", logMessage);
             }
@@ -238,7 +238,7 @@ namespace HomingBeacon.Service
                 {
                     // The body must be XML whenever it contains "RecordsSelected". A parse
                     // failure, a missing element or a non-numeric value falls into the general
-                    // catch below and maps to ErrorOccurred.
+                    // catch below and maps to GEN_ERROR.
                     XElement responseXML = XElement.Parse(response);
                     string valFromRecordsSelected = responseXML.Descendants("RecordsSelected").FirstOrDefault().Value.Trim();
 
@@ -247,7 +247,7 @@ namespace HomingBeacon.Service
                     if (recordsSelected == 0)
                     {
                         string errMsg = "Invalid hostname provided or update set provided has no records";
-                        throw new HTTPResponseException(errMsg) { DNSResponse = DNSUpdateResponses.InvalidHostnameOrUpdateSetProvided };
+                        throw new HTTPResponseException(errMsg) { DNSResponse = DNSUpdateResponses.INVALID_HOSTNAME };
                     }
                 }
             }
@@ -260,7 +260,7 @@ namespace HomingBeacon.Service
             catch (Exception ex)
             {
                 string httpResponseMsg = string.Empty;
-                DNSUpdateResponses dnsUpdateResp = DNSUpdateResponses.ErrorOccurred;
+                DNSUpdateResponses dnsUpdateResp = DNSUpdateResponses.GEN_ERROR;
 
                 //  Referencing ChangeIP.com API Documentation to map exceptions
                 //  to update responses.
@@ -274,7 +274,7 @@ namespace HomingBeacon.Service
 
                     if (regxMatch.Success)
                     {
-                        dnsUpdateResp = DNSUpdateResponses.ErroOccurredFromSystem;
+                        dnsUpdateResp = DNSUpdateResponses.NOT_CONNECTED;
                         httpResponseMsg = "Unable to resolve destination address.  Please ensure computer has internet access";
                     }
                     else
@@ -293,57 +293,57 @@ namespace HomingBeacon.Service
                             // does not run after a successful match.
                             if (statusCode == null)
                             {
-                                dnsUpdateResp = DNSUpdateResponses.ErrorOccurred;
+                                dnsUpdateResp = DNSUpdateResponses.GEN_ERROR;
                                 httpResponseMsg = "A system error at ChangeIP.com occurred";
                             }
                             else if (statusCode.Equals("401"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.InvalidPasswordProvided;
+                                dnsUpdateResp = DNSUpdateResponses.INVALID_PASSWORD;
                                 httpResponseMsg = "Invalid password provided";
                             }
                             else if (statusCode.Equals("402"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.PremiumDDNSRequiredForHostname;
+                                dnsUpdateResp = DNSUpdateResponses.INVALID_SUBSCRIPTION;
                                 httpResponseMsg = "Premium DDNS is required for the provided hostname";
                             }
                             else if (statusCode.Equals("422"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.InvalidHostnameOrUpdateSetProvided;
+                                dnsUpdateResp = DNSUpdateResponses.INVALID_HOSTNAME;
                                 httpResponseMsg = "Invalid hostname provided or update set provided has no records";
                             }
                             else if (statusCode.Equals("500"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.InvalidUsernameProvided;
+                                dnsUpdateResp = DNSUpdateResponses.INVALID_USERNAME;
                                 httpResponseMsg = "Invalid username provided";
                             }
                             else if (statusCode.Equals("502"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.UnableToResolveIPAddress;
+                                dnsUpdateResp = DNSUpdateResponses.INVALID_IP;
                                 httpResponseMsg = "Unable to resolve IP address";
                             }
                             else if (statusCode.Equals("503"))
                             {
-                                dnsUpdateResp = DNSUpdateResponses.DNSUpdatesSentTooFast;
+                                dnsUpdateResp = DNSUpdateResponses.BLACKLISTED;
                                 httpResponseMsg = "Too many updates have been performed. Please submit a request for account unlock at https://www.changeip.com/accounts/submitticket.php";
                             }
                             else if (statusCode.Equals("504"))
                             {
-                                // 504 reuses the DNSUpdatesSentTooFast value, so callers cannot
+                                // 504 reuses the BLACKLISTED value, so callers cannot
                                 // tell maintenance apart from rate limiting by the enum alone.
-                                dnsUpdateResp = DNSUpdateResponses.DNSUpdatesSentTooFast;
+                                dnsUpdateResp = DNSUpdateResponses.BLACKLISTED;
                                 httpResponseMsg = "ChangeIP.com is currently in maintenance mode";
                             }
                             else
                             {
                                 //  Undocumented status code.
-                                dnsUpdateResp = DNSUpdateResponses.ErrorOccurred;
+                                dnsUpdateResp = DNSUpdateResponses.GEN_ERROR;
                                 httpResponseMsg = "A system error at ChangeIP.com occurred";
                             }
                         }
                         else
                         {
                             //  Not sure what the actual cause is
-                            dnsUpdateResp = DNSUpdateResponses.ErrorOccurred;
+                            dnsUpdateResp = DNSUpdateResponses.GEN_ERROR;
                             httpResponseMsg = "A system error at ChangeIP.com occurred";
                         }
                     }//  else block

@@ -47,7 +47,7 @@ namespace HomingBeacon.Service
             trcSrc.TraceInformation("{0}: Complete, returning: {1}.", methodName, returnValue.ToString());
         }
 
-        public void TraceInfo(string methodName, string infoMessage, bool logEvent)
+        public void TraceInfo(string methodName, string infoMessage, bool logEvent = false)
         {
             if (logEvent)
             {
@@ -74,7 +74,7 @@ namespace HomingBeacon.Service
             trcSrc.TraceEvent(TraceEventType.Warning, warningCode, warningMessage);
         }
 
-        public void TraceError(string methodName, int errorCode, string errorMessage, bool logEvent)
+        public void TraceError(string methodName, int errorCode, string errorMessage, bool logEvent = false)
         {
             if (logEvent)
             {
