@@ -14,7 +14,9 @@ namespace HomingBeacon.GUI.Forms
             this.titleLabel.Text = title;
             this.Text = title;
             this.messageLabel.Text = message;
-            // The box grows with its text; the OK button stays below the last line.
+            // The box grows with its wrapped text; the OK button stays below the last line.
+            this.messageLabel.Height = TextRenderer.MeasureText(message, this.messageLabel.Font,
+                new Size(this.messageLabel.Width, 0), TextFormatFlags.WordBreak).Height;
             this.okButton.Top = this.messageLabel.Bottom + 12;
             this.contentPanel.Height = this.okButton.Bottom + 10;
             this.ClientSize = new Size(this.ClientSize.Width, this.contentPanel.Bottom + 1);

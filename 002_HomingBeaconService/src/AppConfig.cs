@@ -138,8 +138,9 @@ namespace HomingBeacon.Service
                 // Close the section
                 CloseAppSettings();
 
-                // Save it
-                appConfig.Save();
+                // Save it whole: Mono writes an unchanged section in the default mode as empty,
+                // which fails to encrypt and drops the section from the file.
+                appConfig.Save(ConfigurationSaveMode.Full);
 
                 // Go into uninitialized state
                 appSettings = null;
