@@ -89,8 +89,8 @@ namespace HomingBeacon.GUI.Forms
             // mainContentPanel
             // 
             this.mainContentPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.mainContentPanel.Controls.Add(this.statusPanel);
             this.mainContentPanel.Controls.Add(this.statusHeaderLabel);
+            this.mainContentPanel.Controls.Add(this.statusPanel);
             this.mainContentPanel.Controls.Add(this.startStopButton);
             this.mainContentPanel.Controls.Add(this.pauseResumeButton);
             this.mainContentPanel.Controls.Add(this.forceUpdateButton);
