@@ -40,8 +40,7 @@ namespace HomingBeacon.Tests
             bool saved = expected.Contains("not properly installed");
             Assert.Equal(saved, ServiceSettings.SettingsConfigured);
             Assert.Equal(saved ? "home.example.test" : string.Empty, ServiceSettings.Hostname);
-            if (username == string.Empty)
-                Assert.Equal(string.Empty, ServiceSettings.Username);
+            Assert.Equal(username, ServiceSettings.Username);
         }
 
         [Fact]
