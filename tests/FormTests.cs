@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using HomingBeacon.GUI.Forms;
 using HomingBeacon.Service;
@@ -16,15 +18,19 @@ namespace HomingBeacon.Tests
         }
 
         [Theory]
-        [InlineData("", "demo-pass", "An invalid setting was detected.  Please enter a value for the following:\r\n\r\n - Username or Email")]
-        [InlineData("demo", "demo-pass", "The Homing Beacon Background Service was not properly installed on this computer.")]
-        [InlineData("demo", "wrong", "The password you have entered is invalid.  Please re-enter your password.")]
-        public void FirstRunSetup(string username, string password, string expected)
+        [InlineData("", "demo-pass", 0, "An invalid setting was detected.  Please enter a value for the following:\r\n\r\n - Username or Email", null)]
+        [InlineData("demo", "demo-pass", 0, "The Homing Beacon Background Service was not properly installed on this computer.", "home.example.test (set 1)")]
+        [InlineData("demo", "demo-pass", 2, "The Homing Beacon Background Service was not properly installed on this computer.", "cabin.example.test (set 2)")]
+        [InlineData("demo", "wrong", 0, "The password you have entered is invalid.  Please re-enter your password.", null)]
+        public void FirstRunSetup(string username, string password, int set, string expected, string updated)
         {
             ServiceSettings.SettingsConfigured = false;
             ServiceSettings.Username = string.Empty;
+            ServiceSettings.IsHostnameUpdate = true;
             ServiceSettings.Hostname = string.Empty;
 
+            List<string> boxes = null;
+            string[] updates;
             using (ProviderServer provider = Install.Provider())
             using (WelcomeForm form = new WelcomeForm())
             {
@@ -32,14 +38,21 @@ namespace HomingBeacon.Tests
                 Ui.Control<TextBox>(form, "usernameTextBox").Text = username;
                 Ui.Control<TextBox>(form, "passwordTextBox").Text = password;
                 Ui.Control<TextBox>(form, "hostnameTextBox").Text = "home.example.test";
+                if (set > 0)
+                {
+                    Ui.Control<RadioButton>(form, "setNumberRadioButton").Checked = true;
+                    Ui.Control<ComboBox>(form, "setNumberComboBox").SelectedIndex = set - 1;
+                }
 
-                var boxes = Ui.Run(() => Ui.Click(form, "startButton"));
+                updates = Install.Updates(() => boxes = Ui.Run(() => Ui.Click(form, "startButton")));
 
                 Assert.Contains(expected.Replace("\r\n", Environment.NewLine), Assert.Single(boxes));
             }
+            // The credential check updates the chosen hostname or set, and nothing else.
+            Assert.Equal(updated == null ? new string[0] : new[] { "Updated " + updated + " to 127.0.0.1 for demo (unknown)" }, updates);
             bool saved = expected.Contains("not properly installed");
             Assert.Equal(saved, ServiceSettings.SettingsConfigured);
-            Assert.Equal(saved ? "home.example.test" : string.Empty, ServiceSettings.Hostname);
+            Assert.Equal(username == string.Empty ? string.Empty : set > 0 ? "*" + set : "home.example.test", ServiceUtil.GetHostnameForUpdate());
             Assert.Equal(username, ServiceSettings.Username);
         }
 
@@ -101,15 +114,17 @@ namespace HomingBeacon.Tests
             {
                 form.Show();
                 string loaded = null;
-                var boxes = Ui.Run(() => Ui.Click(form, "settingsButton"), settings =>
+                List<string> boxes = null;
+                string[] updates = Install.Updates(() => boxes = Ui.Run(() => Ui.Click(form, "settingsButton"), settings =>
                 {
                     loaded = Ui.Control<TextBox>(settings, "usernameTextBox").Text + "/" + Ui.Control<TextBox>(settings, "passwordTextBox").Text + "/" + Ui.Control<TextBox>(settings, "hostnameTextBox").Text;
                     Ui.Control<TextBox>(settings, "hostnameTextBox").Text = "office.example.test";
                     Ui.Control<ComboBox>(settings, "updateFrequencyComboBox").SelectedItem = 15;
                     Ui.Click(settings, "saveButton");
-                });
+                }));
 
                 Assert.Empty(boxes);
+                Assert.Equal(new[] { "Updated office.example.test (set 1) to 127.0.0.1 for demo (unknown)" }, updates);
                 Assert.Equal("demo/demo-pass/home.example.test", loaded);
                 Assert.Equal("office.example.test", ServiceSettings.Hostname);
                 Assert.Equal(15, ServiceSettings.UpdateFrequency);
@@ -126,12 +141,16 @@ namespace HomingBeacon.Tests
             {
                 form.Show();
                 Ui.Control<TextBox>(form, "passwordTextBox").Text = "wrong";
+                Ui.Control<TextBox>(form, "hostnameTextBox").Text = "office.example.test";
                 var boxes = Ui.Run(() => Ui.Click(form, "saveButton"));
 
                 Assert.Equal("The password you have entered is invalid.  Please re-enter your password.", Assert.Single(boxes));
                 Assert.Equal(string.Empty, Ui.Control<TextBox>(form, "passwordTextBox").Text);
                 Assert.True(form.Visible);
             }
+            // The rejected entries are not kept: the stored account is still the one the service uses.
+            Assert.Equal("demo-pass", new NetworkCredential(string.Empty, ServiceSettings.Password).Password);
+            Assert.Equal("home.example.test", ServiceSettings.Hostname);
         }
     }
 }

@@ -95,6 +95,17 @@ namespace HomingBeacon.Tests
             ServiceSettings.UpdateFrequency = 5;
         }
 
+        /// <summary> Runs an action and gives the lines the provider stand-in printed meanwhile, one for each record it updated. </summary>
+        public static string[] Updates(Action action)
+        {
+            TextWriter console = Console.Out;
+            StringWriter printed = new StringWriter();
+            Console.SetOut(printed);
+            try { action(); }
+            finally { Console.SetOut(console); }
+            return printed.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         public static void WriteLog(string name, params string[] lines)
         {
             File.WriteAllLines(Path.Combine(Folder, "Logs", name), lines);

@@ -399,8 +399,15 @@ namespace HomingBeacon.GUI.Forms
         {
             bool validCredentials = true;
 
-            // The trial update takes no credentials as arguments, so the entered ones are stored
-            // in ServiceSettings before the call.
+            // The trial update takes no credentials or hostname as arguments, so the entered ones
+            // are stored in ServiceSettings before the call. The stored ones are put back if the
+            // credentials are rejected, since the running service uses them.
+            string previousUsername = ServiceSettings.Username;
+            SecureString previousPassword = ServiceSettings.Password;
+            bool previousIsHostnameUpdate = ServiceSettings.IsHostnameUpdate;
+            string previousHostname = ServiceSettings.Hostname;
+            int previousSetNumber = ServiceSettings.SetNumber;
+
             ServiceSettings.Username = this.usernameTextBox.Text;
             
             SecureString tempPassword = new SecureString();
@@ -410,6 +417,16 @@ namespace HomingBeacon.GUI.Forms
             }
 
             ServiceSettings.Password = tempPassword;
+
+            ServiceSettings.IsHostnameUpdate = this.hostnameRadioButton.Checked;
+            if (this.hostnameRadioButton.Checked)
+            {
+                ServiceSettings.Hostname = this.hostnameTextBox.Text;
+            }
+            else
+            {
+                ServiceSettings.SetNumber = this.setNumberComboBox.SelectedIndex + 1;
+            }
 
             DNSUpdateResponses updateResponse;
             updateResponse = ServiceUtil.PerformDNSUpdate(ref errorMessage);
@@ -422,6 +439,16 @@ namespace HomingBeacon.GUI.Forms
             {
                 validCredentials = false;
                 errorMessage = "The password you have entered is invalid.  Please re-enter your password.";
+            }
+
+            if (!validCredentials)
+            {
+                // A stored password that could not be read is null; it is put back as empty.
+                ServiceSettings.Username = previousUsername;
+                ServiceSettings.Password = previousPassword ?? new SecureString();
+                ServiceSettings.IsHostnameUpdate = previousIsHostnameUpdate;
+                ServiceSettings.Hostname = previousHostname;
+                ServiceSettings.SetNumber = previousSetNumber;
             }
 
             return validCredentials;

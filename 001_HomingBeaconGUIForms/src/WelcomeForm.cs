@@ -141,10 +141,10 @@ namespace HomingBeacon.GUI.Forms
 
             try
             {
-                // The steps must run in this order. Credentials are written into ServiceSettings
-                // before the update call, which takes no credential arguments. SettingsConfigured
-                // is set only near the end of SaveUserSettings. A throw in any step skips all
-                // later steps, but settings already written stay written.
+                // The steps must run in this order. Credentials and the hostname or set are written
+                // into ServiceSettings before the update call, which takes no arguments for them.
+                // SettingsConfigured is set only near the end of SaveUserSettings. A throw in any
+                // step skips all later steps, but settings already written stay written.
                 VerifyConnectivity();
                 VerifySettingsLocation();
                 VerifyCredentials();
@@ -317,6 +317,19 @@ namespace HomingBeacon.GUI.Forms
                 }
 
                 ServiceSettings.Password = securePassword;
+
+                // The update reads the hostname or set from ServiceSettings too, so the chosen one
+                // is written first; otherwise the stored one would be updated.
+                ServiceSettings.IsHostnameUpdate = hostnameRadioButton.Checked;
+
+                if (hostnameRadioButton.Checked)
+                {
+                    ServiceSettings.Hostname = hostnameTextBox.Text;
+                }
+                else
+                {
+                    ServiceSettings.SetNumber = setNumberComboBox.SelectedIndex + 1;
+                }
 
                 string message = string.Empty;
                 DNSUpdateResponses response = ServiceUtil.PerformDNSUpdate(ref message);
