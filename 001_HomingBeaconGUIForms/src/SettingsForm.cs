@@ -190,7 +190,10 @@ namespace HomingBeacon.GUI.Forms
             // Save and configure the settings.
             try
             {
-                if (mainForm.BackgroundService.Status == HBServiceStatus.Running)
+                // The PAUSE command holds the timed updates only; the service's status stays
+                // Running, so whether it was sent here decides the RESUME below.
+                bool pauseSent = mainForm.BackgroundService.Status == HBServiceStatus.Running;
+                if (pauseSent)
                 {
                     mainForm.BackgroundService.ExecuteCommand(ServiceCommandCodes.PAUSE);
                 }
@@ -223,9 +226,9 @@ namespace HomingBeacon.GUI.Forms
                 ServiceSettings.UpdateFrequency = (int)this.updateFrequencyComboBox.SelectedItem;
                 ServiceSettings.SettingsConfigured = true;
 
-                // Checks the current status rather than whether this method paused it, so a
-                // service that was already paused is resumed here as well.
-                if (mainForm.BackgroundService.Status == HBServiceStatus.Paused)
+                // Resumes the updates paused above; a service that was already paused stays
+                // paused.
+                if (pauseSent)
                 {
                     mainForm.BackgroundService.ExecuteCommand(ServiceCommandCodes.RESUME);
                 }
