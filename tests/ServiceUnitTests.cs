@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security;
 using HomingBeacon.Service;
+using HomingBeacon.Stubs;
 using HomingBeacon.Util;
 using Xunit;
 
@@ -45,6 +47,34 @@ namespace HomingBeacon.Tests
             Assert.Empty(File.ReadAllLines(HBUtil.GetEventLogFullPath()));
             Assert.Equal(0, ServiceSettings.NewWarningCount);
             Assert.Equal(0, ServiceSettings.NewErrorCount);
+        }
+
+        [Fact]
+        public void CompletionWithANullResultIsTraced()
+        {
+            new TraceManager(TraceNames.SERVICE).TraceMethodComplete("Test", null);
+        }
+
+        /// <summary> A forced update runs while the service is paused, and the timer's ticks stay idle after it. </summary>
+        [Fact]
+        public void ForceUpdateWhilePausedKeepsTheTimedUpdatesPaused()
+        {
+            Install.Configure("home.example.test");
+            HBService service = new HBService();
+            Action<string, object[]> call = (name, args) => typeof(HBService).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, args);
+            Install.WriteLog("HB_Event_Log.log");
+            using (ProviderServer provider = Install.Provider())
+            {
+                call("OnStart", new object[] { new string[0] });
+                call("OnPause", null);
+                call("OnCustomCommand", new object[] { ServiceCommandCodes.FORCE_UPDATE });
+                call("OnTimedEvent", new object[] { null, null });
+                call("OnStop", null);
+            }
+
+            string[] events = HBEvent.GetEvents(HBUtil.GetLinesFromLog(HBUtil.GetEventLogFullPath())).Select(e => e.Message).ToArray();
+            Assert.Equal(new[] { "Background service stopped.  No DNS update attempts will be made.", "Successfully updated hostname home.example.test.",
+                "Background service paused.  No DNS update attempts will be made.", "Background service started." }, events);
         }
 
         [Theory]

@@ -160,16 +160,17 @@ namespace HomingBeacon.Service
             }
             else if (command == (int)ServiceCommandCodes.FORCE_UPDATE)
             {
-                // since DNS could be slow to respond - and this is running on
-                // the same thread as the timer events - IsRunning needs to be
-                // false
+                // since DNS could be slow to respond, IsRunning is false meanwhile
+                // so that no timer tick starts an update; afterwards it is what it
+                // was, so a paused service stays paused
+                bool wasRunning = IsRunning;
                 IsRunning = false;
 
                 // Passing true skips both the UpdateNeeded check and the IP lookup and always
                 // calls the provider.
                 PerformDNSUpdate(true);
 
-                IsRunning = true;
+                IsRunning = wasRunning;
             }
 
             tm.TraceMethodComplete(callingMethod);

@@ -43,8 +43,8 @@ namespace HomingBeacon.Service
 
         public void TraceMethodComplete(string methodName, object returnValue)
         {
-            // A null returnValue throws NullReferenceException here.
-            trcSrc.TraceInformation("{0}: Complete, returning: {1}.", methodName, returnValue.ToString());
+            // The value is handed to the format as is, so a null result is traced as empty.
+            trcSrc.TraceInformation("{0}: Complete, returning: {1}.", methodName, returnValue);
         }
 
         public void TraceInfo(string methodName, string infoMessage, bool logEvent = false)
