@@ -2,6 +2,7 @@ using System;
 using System.ServiceProcess;
 using System.Timers;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using HomingBeacon.Util;
 
 namespace HomingBeacon.Service
@@ -155,6 +156,8 @@ namespace HomingBeacon.Service
                 // Re-reads the setting so a changed frequency applies. Assigning Interval on an
                 // enabled timer restarts its countdown.
                 serviceTimer.Interval = TimeSpan.FromMinutes(updateFrequency).TotalMilliseconds;
+                // OnStart leaves the timer stopped when the settings were not yet configured.
+                serviceTimer.Start();
 
                 IsRunning = true;
             }
@@ -303,6 +306,8 @@ namespace HomingBeacon.Service
         /// Executes a check of whether an update is needed and a DNS update request
         /// if necessary, and then writes results to the save file.
         /// </summary>
+        /// <remarks> One call at a time: a tick already updating on a pool thread finishes before a forced update starts. </remarks>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void PerformDNSUpdate(bool forceUpdate)
         {
             // get calling class and method names
@@ -366,7 +371,7 @@ namespace HomingBeacon.Service
 
                     // With UpdateNeeded set, the next tick calls the provider again without first
                     // checking the IP.
-                    tm.TraceError(callingMethod, HBErrorCodes.SAVEFILE_ERROR, output, true);
+                    tm.TraceError(callingMethod, HBErrorCodes.GEN_ERROR, output, true);
                 }
             }
             // neither update condition was met; no need to update

@@ -188,7 +188,7 @@ namespace HomingBeacon.Service
                 {
                     IPAddress newAddress = IPAddress.None;
                     IPAddress.TryParse(value, out newAddress);
-                    if (newAddress != IPAddress.None)
+                    if (newAddress != null && newAddress != IPAddress.None)
                         AppConfig.SetKeyValue(KeyNames.LastIP, value);
                 }
                 catch (Exception ex)
@@ -347,7 +347,8 @@ namespace HomingBeacon.Service
                     }
                     catch
                     {
-                        clearTextPassword = string.Empty;
+                        // A null or unreadable password is reported below, not saved as empty.
+                        throw;
                     }
                     finally
                     {

@@ -148,8 +148,12 @@ namespace HomingBeacon.Service
 
             try
             {
-                ManagementObjectSearcher mos = new ManagementObjectSearcher("Select * From Win32_OperatingSystem");
-                object osCaption = mos.Get().OfType<ManagementObject>().Select(x => x.GetPropertyValue("Caption")).FirstOrDefault();
+                object osCaption;
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher("Select * From Win32_OperatingSystem"))
+                using (ManagementObjectCollection osList = mos.Get())
+                {
+                    osCaption = osList.OfType<ManagementObject>().Select(x => x.GetPropertyValue("Caption")).FirstOrDefault();
+                }
                 if (osCaption != null)
                 {
                     string rawSysInfo = osCaption.ToString().Trim();
