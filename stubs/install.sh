@@ -11,8 +11,8 @@ config=${3:-Debug}
 root=$(cd "$(dirname "$0")/.." && pwd)
 install="$dir/TalmeNix.com\\Homing Beacon"
 mkdir -p "$install"
-cp "$root/001_HomingBeaconGUIForms/bin/$config/net48/"{HomingBeaconGUI.exe,HomingBeaconGUI.exe.config,HomingBeacon.Util.dll} \
-   "$root/002_HomingBeaconService/bin/$config/net48/"{HomingBeaconService.exe,HomingBeaconService.exe.config} \
+cp "$root/HomingBeacon.GUI/bin/$config/net48/"{HomingBeaconGUI.exe,HomingBeaconGUI.exe.config,HomingBeacon.Util.dll} \
+   "$root/HomingBeacon.Service/bin/$config/net48/"{HomingBeaconService.exe,HomingBeaconService.exe.config} \
    "$root/stubs/DataProtection/bin/$config/net48/HomingBeacon.Stubs.DataProtection.dll" "$install/"
 provider='  <configProtectedData>\n    <providers>\n      <remove name="DataProtectionConfigurationProvider" />\n      <add name="DataProtectionConfigurationProvider" type="HomingBeacon.Stubs.DataProtectionConfigurationProvider, HomingBeacon.Stubs.DataProtection" />\n    </providers>\n  </configProtectedData>\n</configuration>'
 for f in "$install/HomingBeaconGUI.exe.config" "$install/HomingBeaconService.exe.config"; do
