@@ -80,7 +80,6 @@ namespace HomingBeacon.Service
             // Open the configuration file of the GUI in the install location
             try
             {
-                string methodName = string.Format("{0}.{1}", ClassName, MethodBase.GetCurrentMethod().Name);
                 // The service and the GUI share a single settings store: the configuration file
                 // belonging to the GUI executable in the install folder.
                 string appPath = Path.Combine(HBUtil.GetInstallPath(), "HomingBeaconGUI.exe");

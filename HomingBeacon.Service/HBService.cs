@@ -144,13 +144,13 @@ namespace HomingBeacon.Service
 
             // Custom commands relayed by the service control manager lie in 128 to 255, so the
             // ServiceCommandCodes values must too. Any other code only writes the trace.
-            if (command == (int)ServiceCommandCodes.PAUSE)
+            if (command == ServiceCommandCodes.PAUSE)
             {
                 // Same gate as OnPause, but the service stays in the running state and nothing is
                 // logged.
                 IsRunning = false;
             }
-            else if (command == (int)ServiceCommandCodes.RESUME)
+            else if (command == ServiceCommandCodes.RESUME)
             {
                 int updateFrequency = ServiceSettings.UpdateFrequency;
                 // Re-reads the setting so a changed frequency applies. Assigning Interval on an
@@ -161,7 +161,7 @@ namespace HomingBeacon.Service
 
                 IsRunning = true;
             }
-            else if (command == (int)ServiceCommandCodes.FORCE_UPDATE)
+            else if (command == ServiceCommandCodes.FORCE_UPDATE)
             {
                 // since DNS could be slow to respond, IsRunning is false meanwhile
                 // so that no timer tick starts an update; afterwards it is what it

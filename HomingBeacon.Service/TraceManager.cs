@@ -111,8 +111,8 @@ namespace HomingBeacon.Service
             }
             catch (Exception ex)
             {
-                string className = string.Format("{0}.{1}", ClassName, MethodBase.GetCurrentMethod().Name);
-                TraceError(className, HBErrorCodes.CONFIG_ERROR, ex.Message, false);
+                string methodName = string.Format("{0}.{1}", ClassName, MethodBase.GetCurrentMethod().Name);
+                TraceError(methodName, HBErrorCodes.CONFIG_ERROR, ex.Message, false);
                 // The original exception goes only to the trace. The caller gets a generic
                 // message.
                 throw new Exception("Unable to clear the log at this time.");
