@@ -233,8 +233,7 @@ namespace HomingBeacon.GUI.Forms
                 // Pads each step to at least MaxWait, measured from that step's Timer.Restart. If
                 // the step took 0.5 s it sleeps 1.5 s; if it took 3 s it does not sleep. If the
                 // calculation throws, it falls back to a fixed 2 s.
-                TimeSpan elapsed = TimeSpan.FromMilliseconds(Timer.Elapsed.TotalMilliseconds);
-                TimeSpan diff = MaxWait - elapsed;
+                TimeSpan diff = MaxWait - Timer.Elapsed;
 
                 if (diff > TimeSpan.Zero)
                 {
@@ -243,7 +242,7 @@ namespace HomingBeacon.GUI.Forms
             }
             catch
             {
-                Thread.Sleep(TimeSpan.FromSeconds(2));
+                Thread.Sleep(MaxWait);
             }
         }
 
