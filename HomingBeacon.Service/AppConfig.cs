@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security;
 using System.Configuration;
-using System.Reflection;
 
 using HomingBeacon.Util;
 
@@ -152,15 +151,6 @@ namespace HomingBeacon.Service
                 throw ex;
             }
         }
-
-        #endregion
-
-        
-        // Helper functions
-        #region Helper Functions
-
-        /// <summary> Gets the name of a class. </summary>
-        private static string ClassName { get { return MethodBase.GetCurrentMethod().DeclaringType.Name; } }
 
         #endregion
     }
